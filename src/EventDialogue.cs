@@ -1,0 +1,19 @@
+using UnityEngine;
+using JsonFx.Json;
+using UnityEngine.UI;
+using Lab24_NS;
+using UnityEngine.SceneManagement;
+
+
+public partial class EventDialogue
+{
+    /// <summary>
+    /// Held as an int rather than a bool; starts at zero until assigned.
+    /// </summary>
+    private int bgm_on;
+
+    public EventDialogue ()
+    {
+        
+    }
+}

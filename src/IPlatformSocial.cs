@@ -1,0 +1,6 @@
+public interface IPlatformSocial
+{
+	void Authenticate ();
+
+	string GetUserId ();
+}

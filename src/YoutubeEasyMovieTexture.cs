@@ -1,0 +1,15 @@
+using UnityEngine;
+using AlphabitCg.YouTubePlayer;
+
+public class YoutubeEasyMovieTexture : MonoBehaviour {
+	
+	public string youtubeVideoIdOrUrl;
+	
+	void Start () {
+		this.LoadYoutubeInTexture();
+	}
+
+	public void LoadYoutubeInTexture() {
+
+	}
+}

@@ -1,6 +1,4 @@
 using UnityEngine;
-using JsonFx.Json;
-using TalnoMex;
 using UnityEngine.Advertisements;
 
 public partial class EventDialogue

@@ -1,15 +1,10 @@
-using JsonFx.Json;
-using JsonFx.Json.Resolvers;
 using System.Windows;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Advertisements;
 
-using UnityStandardAssets.ImageEffects;
 using UnityEngine.Purchasing;
-using GooglePlayStoreInterface;
 
-using YoutubeUnity;
 
 public partial class EventDialogue
 {
@@ -18,7 +13,6 @@ public partial class EventDialogue
 	/// closing step calls BGM_Opt again only in that case, so the two calls stay paired. The
 	/// closing step then resets this to 0 for the next conversation.
 	/// </summary>
-	private int bgm_on;
 
 	/// <summary>
 	/// Plays one step of the npc_11 conversation per call, chosen by chapter and DialogIndex. Each

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CodeStage.AntiCheat.ObscuredTypes;
 using System.Security.Cryptography;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ public partial class EventDialogue
 	/// switch it back off; shared by every scene in this partial class, so it carries over between
 	/// steps.
 	/// </summary>
-	private int bgm_on;
 	public void Event_Dialog_Company_101_Talk(GameManager gameManager)
 	{
 		int num = 0;

@@ -8,7 +8,6 @@ public partial class EventDialogue
     /// a chapter's opening step must still be there when its closing step runs. It is 1 only
     /// between an opening step that called BGM_Opt and the closing step that calls it again.
     /// </summary>
-    int bgm_on;
 
     /// <summary>
     /// Runs one step of the chosen chapter per call. The step is picked by gameManager.DialogIndex,

@@ -6,7 +6,6 @@ public partial class EventDialogue
     /// clears it. The field is shared by all four chapters, so a chapter left before its closing
     /// step keeps the flag for the next one.
     /// </summary>
-    private int bgm_on;
 
     /// <summary>
     /// Plays one line of the company story each call, picking the chapter and then the step from

@@ -6,7 +6,6 @@ public partial class EventDialogue
 	/// Remembers across calls that this event turned music on itself, so the closing step can turn
 	/// it back off. It must be a field, because each dialogue line is a separate call.
 	/// </summary>
-	int bgm_on;
 	public void Event_Dialog_Npc_99_Talk (GameManager gameManager)
 	{
 		// A nonzero StoryModeNum means a replay of a chosen episode. Otherwise the character's

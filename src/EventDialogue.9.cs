@@ -1,15 +1,12 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
 using UnityEngine.UI;
 using UnityEngine.SocialPlatforms;
 using UnityEngine.Advertisements;
 using Random = UnityEngine.Random;
-using Assets.SimpleAndroidNotifications;
 using UnityEngine.EventSystems;
 using UnityEngine.Purchasing;
 using UnityEngine.Purchasing.Security;
-using YoutubeUnity;
 
 public partial class EventDialogue  {
 

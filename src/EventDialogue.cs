@@ -1,7 +1,5 @@
 using UnityEngine;
-using JsonFx.Json;
 using UnityEngine.UI;
-using Lab24_NS;
 using UnityEngine.SceneManagement;
 
 

@@ -1,13 +1,10 @@
 using UnityEngine;
 using Nas;
 using System;
-using AdMob;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 using Newtonsoft.Json;
-using JsonFx.Json;
 using System.Security.Cryptography;
-using Google.IAB.Tokenizer;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener
 {

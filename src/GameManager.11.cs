@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Purchasing;
@@ -10,7 +9,6 @@ using UnityEngine.Advertisements;
 using UnityEditor;
 #endif
 
-using GameList;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener
 {

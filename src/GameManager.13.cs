@@ -1,12 +1,9 @@
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.Monetization;
 using UnityEngine.Advertisements;
 using System;
 using System.Xml.Serialization;
 using System.Linq;
-using JsonFx.Json;
-using YoutubeUnity;
 using Nas;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener {

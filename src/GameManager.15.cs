@@ -1,11 +1,9 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
 using UnityEngine.UI;
-using UnityEngine.Video;
 using UnityEngine.Purchasing;
 
-public partial class GameManager : Dalronor.EventHandler, IStoreListener {
+public partial class GameManager : Nas.EventHandler, IStoreListener {
 
 	/// <summary>
 	/// Runs once per frame while the takeover panel is open. The slider climbs toward the target

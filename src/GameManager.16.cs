@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using System;
 using Nas;
-using YoutubeUnity;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using UnityEngine.Purchasing;
-using JsonFx;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener
 {

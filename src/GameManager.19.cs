@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using SimpleJSON;
-using JsonFx.Json;
 using UnityEngine.Purchasing;
 using UnityEngine.Advertisements;
 

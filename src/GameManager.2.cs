@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using Nas;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
-using JsonFx.Json;
 using System.IO.Compression;
 using System.Security.Policy;
 using UnityEngine.Purchasing;

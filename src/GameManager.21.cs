@@ -1,24 +1,16 @@
 using UnityEngine;
 using System.Runtime.CompilerServices;
 using Nas;
-using DG.Tweening;
-using Spine.Unity;
-using VoxelBusters.NativePlugins;
-using VoxelBusters.Utility;
-using VoxelBusters.CoreLibrary;
-using JsonFx.Json;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using GooglePlayGames.BasicApi.Nearby;
-using Ad;
 using Newtonsoft.Json;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 using UnityEngine.Purchasing.Security;
-using YoutubeUnity;
 
 //===============================================
-public partial class GameManager : EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
     //--------------------------------------------
     // Cooltime

@@ -2,10 +2,8 @@ using UnityEngine;
 using System;
 using System.Linq;
 using Nas;
-using Stores;
 
 using Newtonsoft.Json;
-using YoutubeUnity;
 
 using UnityEngine.Advertisements;
 

@@ -1,13 +1,10 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
-using Dalronor;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using StansAssets.Mobile;
 using UnityEngine.UI;
 
-public class GameManager : Dalronor.EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
     #region Window Main Function
 

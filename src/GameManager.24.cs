@@ -5,7 +5,7 @@ using UnityEngine.Advertisements;
 using Nas;
 using UnityEngine.Purchasing;
 
-public partial class GameManager : EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
     /// <summary>
     /// Toggles the assistant info panel: when hidden it pauses the game and shows the tapped

@@ -1,14 +1,11 @@
 using System;
 
 using UnityEngine;
-using Facebook.MiniJSON;
 
 using System.Web;
 using System.Net.Security;
 using System.Security.Cryptography;
 
-using JsonFx.Json;
-using YoutubeUnity;
 
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -1,13 +1,12 @@
 using UnityEngine;
 using UnityEngine.Advertisements;
-using JsonFx.Json;
 using System;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using Nas;
 
-public partial class GameManager : EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
     /// <summary>
     /// Reads the NPC id from the panel's NpcNum_Label text. Convert.ToInt32 throws if the text is

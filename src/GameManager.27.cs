@@ -1,12 +1,9 @@
 using System;
 using UnityEngine;
-using Stores;
 using UnityEngine.Purchasing;
-using JsonFx.Json;
 
-using Dalronor;
 
-public partial class GameManager : Dalronor.EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
 	//LifeSecretary
 	public void SecreGradeApply()

@@ -1,14 +1,10 @@
 using UnityEngine;
 using Nas;
 using System;
-using JsonFx.Json;
-using ExitGames.Client.Photon; //포톤 photon
 using UnityEngine.Purchasing;
 using System.Xml.Serialization;
 using MiniJSON;
 using UnityEngine.Advertisements;
-using HighStrangeness.UnityCore.Misc;
-using YoutubePlayer;
 
 public partial class GameManager : Nas.EventHandler ,IStoreListener
 {

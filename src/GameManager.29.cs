@@ -8,13 +8,11 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 
 using Nas;
-using com.adjust.sdk;
 
 using UnityEngine.Purchasing;
 using UnityEngine.Purchasing.Security;
 
 using UnityEngine.SocialPlatforms.GameCenter;
-using YoutubeUnity;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener {
 

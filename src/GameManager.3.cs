@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using JsonFx.Json;
 
-public partial class GameManager : Dalronor.EventHandler, UnityEngine.Purchasing.IStoreListener
+public partial class GameManager : Nas.EventHandler, UnityEngine.Purchasing.IStoreListener
 {
 	void CLoudLoadData(byte[] data)
 	{

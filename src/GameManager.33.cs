@@ -2,43 +2,11 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using System;
 using System.Security.Cryptography;
-using YoutubePlayer;
 using UnityEngine.Events;
 using UnityEngine.Purchasing;
 
-public partial class GameManager : Dalronor.EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
-	public UILabel ReputationText;
-    public UILabel ReputationGradeText;
-    public UILabel ReputationGradeDesc_Label;
-    public UILabel NextGradePoint_Label;
-    string ReputationGradeName;
-    string ReputationGradeDesc;
-
-    public UISprite HouseImage;
-
-    float TimeScaleFactor;
-    public GameObject SpeedUpBtn;
-
-    public GameObject Event_Panel;
-    public UISprite Event_Image;
-    public UILabel Event_Text;
-
-    public GameObject LeftCompany_BTN;
-    public GameObject AdListBox_3;
-
-    float EventCoolTimeTic;
-
-    public GameObject Auction_Btn;
-    int GradeUpCoolTimeNow;
-    public string[] TextData;
-
-    int HouseMax;
-	public House[] house;
-	GameObject[] HouseListObj;
-	public Company[] company;
-
-    public GameData gamedata { get; set; }
 
     /// <summary>
     /// Advances the reputation grade by at most one step per call, because the else-if chain stops

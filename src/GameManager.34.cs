@@ -1,11 +1,8 @@
 using UnityEngine;
 using System;
-using JsonFx;
-using JsonFx.Json;
-using Dalronor;
 using UnityEngine.Purchasing;
 
-public partial class GameManager : Dalronor.EventHandler, IStoreListener {
+public partial class GameManager : Nas.EventHandler, IStoreListener {
 
     /// <summary>
     /// Toggles the event panel. If it is open, it closes and resets every sub-view; if it is

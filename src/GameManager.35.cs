@@ -1,10 +1,8 @@
 using System;
 using Newtonsoft.Json;
-using Stores;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
-using YoutubeUnity;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener
 {

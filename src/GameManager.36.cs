@@ -5,13 +5,11 @@ using UnityEngine.UI;
 
 using Newtonsoft.Json;
 using Nas;
-using UnityEngine.Analytics;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using Datas;
 
 
-public partial class GameManager : EventHandler,IStoreListener
+public partial class GameManager : Nas.EventHandler,IStoreListener
 {
 
 

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System;
 using System.Security.Cryptography;
 
-using JsonFx.Json;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 

@@ -7,7 +7,6 @@ using UnityEngine.SceneManagement;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using UnityEngine.Purchasing;
-using JsonFx.Json;
 using Newtonsoft.Json;
 using UnityEngine.UI;
 using MiniJSON;

@@ -2,14 +2,13 @@ using UnityEngine;
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Dalronor;
 
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 
 using System.Security.Cryptography;
 
-public partial class GameManager : Dalronor.EventHandler, IStoreListener {
+public partial class GameManager : Nas.EventHandler, IStoreListener {
 
 	/// <summary>
 	/// Builds the fixed catalogues of houses, companies, countries, cities and items, and their

@@ -5,7 +5,7 @@ using UnityEngine.Purchasing;
 using System;
 
 //인앱결제를 쓰는 스크립트
-public partial class GameManager : Dalronor.EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
     #region gamedata
     /// <summary>

@@ -2,14 +2,12 @@ using UnityEngine;
 using System.Security.Cryptography;
 using System.Text;
 using System;
-using YoutubeLight;
 using UnityEngine.Purchasing;
-using JsonFx.Json;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Newtonsoft.Json;
 
-public class GameManager : Nas.EventHandler, IStoreListener
+public partial class GameManager : Nas.EventHandler, IStoreListener
 {
 	/// <summary>
 	/// Restores the whole game state from EncryptedPlayerPrefs and rebuilds the indicators, labels

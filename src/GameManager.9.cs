@@ -5,9 +5,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using System;
 using Newtonsoft.Json;
-using YoutubeUnity.UGUI.VideoPlayer;
-using YoutubeUnity;
-using JsonFx.Json;
 
 public partial class GameManager : Nas.EventHandler, IStoreListener
 {

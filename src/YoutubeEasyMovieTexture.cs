@@ -1,5 +1,4 @@
 using UnityEngine;
-using AlphabitCg.YouTubePlayer;
 
 public class YoutubeEasyMovieTexture : MonoBehaviour {
 	

@@ -1,0 +1,116 @@
+// The host: plays Unity's part for the game. It registers what each scene holds (the scene files are not part of
+// the scripts), fills each behaviour's unset inspector fields with objects named after them, and carries out the
+// Player's commands: wait, click, key, set, show, quit.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Host
+{
+    static readonly string[] Hidden = { "StartBtn", "Company_World", "BG_Company", "Global_World", "BG_Global",
+        "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
+        "TimeUp", "Alba_Icon", "Dialog_Block" };
+
+    public static void Setup()
+    {
+        Engine.RegisterScene("start", () => AddToScene("GameStartManager", typeof(GameStartManager)));
+        Engine.RegisterScene("play", () => AddToScene("GameManager", typeof(GameManager)));
+    }
+
+    /// <summary>What a scene holds: one object with the behaviour, its inspector references set.</summary>
+    public static Component AddToScene(string name, Type behaviour)
+    {
+        var component = new GameObject(name).AddComponent(behaviour);
+        foreach (var field in behaviour.GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            if (!typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType) || (UnityEngine.Object)field.GetValue(component) != null)
+                continue;
+            object value;
+            if (field.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(field.FieldType))
+            {
+                var obj = new GameObject(field.Name);
+                obj.SetActive(!field.Name.EndsWith("_Panel") && !Hidden.Contains(field.Name));
+                value = field.FieldType == typeof(GameObject) ? obj : field.FieldType == typeof(Transform) ? obj.transform : (object)obj.AddComponent(field.FieldType);
+            }
+            else
+            {
+                value = Activator.CreateInstance(field.FieldType, true);
+                ((UnityEngine.Object)value).name = field.Name;
+            }
+            field.SetValue(component, value);
+        }
+        return component;
+    }
+
+    /// <summary>The object at PATH: a scene object's name, then child names; null when there is none.</summary>
+    public static GameObject Find(string path)
+    {
+        string[] parts = path.Split('/');
+        var obj = Engine.AllObjects().FirstOrDefault(g => g.name == parts[0] && g.transform.parent == null)
+            ?? Engine.AllObjects().FirstOrDefault(g => g.name == parts[0]);
+        foreach (string part in parts.Skip(1))
+        {
+            if (obj == null) return null;
+            obj = obj.transform.Cast<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == part);
+        }
+        return obj;
+    }
+
+    static string PathOf(GameObject g)
+    {
+        return g.transform.parent == null ? g.name : PathOf(g.transform.parent.gameObject) + "/" + g.name;
+    }
+
+    /// <summary>What a button's onClick does: calls METHOD on the scene's behaviours, as SendMessage finds it.</summary>
+    public static void Click(string method, params string[] args)
+    {
+        foreach (var b in Engine.AllObjects().SelectMany(g => g.GetComponents()).OfType<MonoBehaviour>().ToList())
+        {
+            var m = Engine.FindMethod(b.GetType(), method, args.Length);
+            if (m == null) continue;
+            var types = m.GetParameters().Select(p => p.ParameterType).ToArray();
+            Engine.SendMessage(b, method, args.Select((a, i) => Convert(a, types[i])).ToArray());
+            return;
+        }
+        throw new ArgumentException("no behaviour in the scene has " + method + " with " + args.Length + " argument(s)");
+    }
+
+    static object Convert(string arg, Type type)
+    {
+        if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+        {
+            var obj = Find(arg) ?? throw new ArgumentException("no object " + arg);
+            return type == typeof(GameObject) ? obj : (object)obj.GetComponent(type);
+        }
+        return System.Convert.ChangeType(arg, type, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>The renderer's part: each active label under PATH with its text.</summary>
+    public static string Show(string path = null)
+    {
+        var root = path == null ? null : Find(path) ?? throw new ArgumentException("no object " + path);
+        var objects = root == null ? Engine.AllObjects() : Engine.AllObjects().Where(g => g == root || PathOf(g).StartsWith(PathOf(root) + "/"));
+        return string.Concat(objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents()).OfType<UILabel>()
+            .Where(l => l.text != "").Select(l => PathOf(l.gameObject) + ": " + l.text.Replace("\n", "\\n") + "\n"));
+    }
+
+    /// <summary>Carries out one command line of the Player; what it prints goes to output.</summary>
+    public static void Execute(string line, TextWriter output)
+    {
+        string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0 || words[0].StartsWith("#")) return;
+        switch (words[0])
+        {
+            case "wait": Engine.Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
+            case "click": Click(words[1], words.Skip(2).ToArray()); break;
+            case "key": Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), words[1])); Engine.Step(); break;
+            case "set": (Find(words[1]) ?? throw new ArgumentException("no object " + words[1])).GetComponent<UILabel>().text = string.Join(" ", words.Skip(2)); break;
+            case "show": output.Write(Show(words.Length > 1 ? words[1] : null)); break;
+            case "quit": Engine.Quit(); break;
+            default: throw new ArgumentException("unknown command " + words[0]);
+        }
+    }
+}

@@ -42,6 +42,14 @@ public class Session : IDisposable
         return Game;
     }
 
+    /// <summary>Into the play scene of a new game, with the opening dialogue tapped through, so days pass.</summary>
+    public GameManager PlayPastIntro()
+    {
+        var game = Play();
+        for (int i = 0; i < 30 && Field<float>(game, "TimeScaleFactor") == 0; i++) Do("click Dialog_Btn");
+        return game;
+    }
+
     public GameManager Game { get { return (GameManager)UnityEngine.Object.FindObjectOfType(typeof(GameManager)); } }
     public GameData Data { get { return Game.gamedata; } }
 

@@ -13,6 +13,8 @@ public static class Host
     static readonly string[] Hidden = { "StartBtn", "Company_World", "BG_Company", "Global_World", "BG_Global",
         "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
         "TimeUp", "Alba_Icon", "Dialog_Block" };
+    /// <summary>Children the scene holds hidden at first: the story book shows its first page.</summary>
+    static readonly string[] HiddenChildren = { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4" };
 
     public static void Setup()
     {
@@ -41,6 +43,11 @@ public static class Host
                 ((UnityEngine.Object)value).name = field.Name;
             }
             field.SetValue(component, value);
+        }
+        foreach (string path in HiddenChildren)
+        {
+            var root = Find(path.Substring(0, path.IndexOf('/')));
+            if (root != null) root.transform.FindChild(path.Substring(path.IndexOf('/') + 1)).gameObject.SetActive(false);
         }
         return component;
     }
@@ -72,6 +79,7 @@ public static class Host
             var m = Engine.FindMethod(b.GetType(), method, args.Length);
             if (m == null) continue;
             var types = m.GetParameters().Select(p => p.ParameterType).ToArray();
+            Input.Tap();
             Engine.SendMessage(b, method, args.Select((a, i) => Convert(a, types[i])).ToArray());
             return;
         }

@@ -151,6 +151,8 @@ namespace UnityEngine
 
         public Transform FindChild(string name)
         {
+            int slash = name.IndexOf('/');
+            if (slash >= 0) return FindChild(name.Substring(0, slash)).FindChild(name.Substring(slash + 1));
             return children.FirstOrDefault(c => c.name == name && !c.destroyed) ?? Engine.NewChild(name, this);
         }
         public Transform Find(string name) { return FindChild(name); }

@@ -100,4 +100,18 @@ public class OptionsTests
             Assert.Contains("[open url] http", s.Output.ToString());
         }
     }
+
+    [Fact]
+    public void JapaneseOptionsOfferTheJapaneseHomePage()
+    {
+        using (var s = new Session("ja-JP"))
+        {
+            s.PlayPastIntro();
+            s.Do("click OptionPanel");
+            Assert.True(s.Active("Option_Panel/HomePageButton_JP"));
+            Assert.False(s.Active("Option_Panel/HomePageButton"));
+            s.Do("click HomePage_JP");
+            Assert.Contains("[open url] http", s.Output.ToString());
+        }
+    }
 }

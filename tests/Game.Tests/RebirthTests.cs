@@ -54,6 +54,26 @@ public class RebirthTests
     }
 
     [Fact]
+    public void QuittingOnTheRebirthPanelStillRebirthsOnTheNextStart()
+    {
+        using (var s = new Session())
+        {
+            s.PlayPastIntro();
+            s.Data.TotalMoney = 500000000m;
+            s.Do("click ResetButtonClick");
+            s.Do("click ConfirmBTN2_ConfirmBtn");
+            s.Do("quit");
+            s.Start();
+            s.Play();
+            s.Do("wait 0.1");
+            Assert.Equal("start", UnityEngine.Engine.SceneName);
+            s.Play();
+            Assert.Equal(7 + 3, s.Data.gem);
+            Assert.Equal(200000000m, s.Data.TotalMoney);
+        }
+    }
+
+    [Fact]
     public void BonusEstateCostsTwentyGemsAUnitUpToTheCap()
     {
         using (var s = new Session())

@@ -35,7 +35,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
             string encodedData = returnCode;
             //Data가져와서 복호
             DESCryptoServiceProvider cryptoProvider = new DESCryptoServiceProvider();
-            byte[] key = System.Text.Encoding.ASCII.GetBytes("YOUR_KEY");
+            byte[] key = System.Text.Encoding.ASCII.GetBytes("CHANGEME");
             cryptoProvider.Key = key;
             cryptoProvider.IV = key;
             MemoryStream ms = new MemoryStream();
@@ -71,7 +71,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
         {
             string encodedData = returnCode;
             DESCryptoServiceProvider cryptoProvider = new DESCryptoServiceProvider();
-            byte[] key = System.Text.Encoding.ASCII.GetBytes("YOUR_KEY");
+            byte[] key = System.Text.Encoding.ASCII.GetBytes("CHANGEME");
             cryptoProvider.Key = key;
             cryptoProvider.IV = key;
             MemoryStream ms = new MemoryStream();

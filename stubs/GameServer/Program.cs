@@ -22,7 +22,9 @@ var app = builder.Build();
 app.MapPost("/building/saveData.php", (HttpRequest r) =>
 {
     var form = r.Form;
-    File.WriteAllText(SaveFile(form["uid"], form["slot"]), form["gameData"]);
+    string temp = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".tmp");
+    File.WriteAllText(temp, form["gameData"]);
+    File.Move(temp, SaveFile(form["uid"], form["slot"]), true); // whole, so a load at the same time reads no half save
     return "e0000";
 });
 app.MapGet("/building/loadData.php", (string uid, string slot) =>

@@ -33,7 +33,7 @@ namespace UnityEngine
             roots.Clear(); behaviours.Clear(); invokes.Clear(); coroutines.Clear(); Errors.Clear();
             pendingScene = null; SceneName = null; QuitRequested = false; Frame = 0;
             Time.time = 0; Time.timeScale = 1; Application.targetFrameRate = -1;
-            Input.Clear();
+            Input.Clear(); LocalUser.signedIn = false;
         }
 
         public static void LoadSceneNow(string name)

@@ -81,7 +81,8 @@ namespace UnityEngine
 
     public class LocalUser : ILocalUser
     {
-        public bool authenticated { get; set; }
+        internal static bool signedIn; // one local player per process, whichever platform asks (Engine.Reset signs out)
+        public bool authenticated { get { return signedIn; } set { signedIn = value; } }
         public string id { get { return authenticated ? Environment.GetEnvironmentVariable("PLAYER_ID") ?? "local-player" : "0"; } }
         public string userName { get { return authenticated ? Environment.GetEnvironmentVariable("PLAYER_NAME") ?? "Player" : ""; } }
         public void Authenticate(Action<bool> callback) { authenticated = true; callback(true); }

@@ -66,6 +66,14 @@ public static class Host
         return obj;
     }
 
+    /// <summary>The label at PATH as the scene holds it: below a scene object, missing children are made.</summary>
+    static UILabel SceneLabel(string path)
+    {
+        int slash = path.IndexOf('/');
+        var root = Find(slash < 0 ? path : path.Substring(0, slash)) ?? throw new ArgumentException("no object " + path);
+        return (slash < 0 ? root.transform : root.transform.FindChild(path.Substring(slash + 1))).GetComponent<UILabel>();
+    }
+
     static string PathOf(GameObject g)
     {
         return g.transform.parent == null ? g.name : PathOf(g.transform.parent.gameObject) + "/" + g.name;
@@ -115,7 +123,7 @@ public static class Host
             case "wait": Engine.Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
             case "click": Click(words[1], words.Skip(2).ToArray()); break;
             case "key": Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), words[1])); Engine.Step(); break;
-            case "set": (Find(words[1]) ?? throw new ArgumentException("no object " + words[1])).GetComponent<UILabel>().text = string.Join(" ", words.Skip(2)); break;
+            case "set": SceneLabel(words[1]).text = string.Join(" ", words.Skip(2)); break;
             case "show": output.Write(Show(words.Length > 1 ? words[1] : null)); break;
             case "quit": Engine.Quit(); break;
             default: throw new ArgumentException("unknown command " + words[0]);

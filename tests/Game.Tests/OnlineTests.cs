@@ -74,20 +74,18 @@ public class OnlineTests
         }
         using (var s = Begin(uid))
         {
-            // The slot entry's Index label holds its slot number in the scene.
-            void Index(int slot) { Host.Find("ServerSave_Panel/Save_" + slot + "/LoadButton").transform.FindChild("Index").GetComponent<UILabel>().text = slot.ToString(); }
             s.Play();
             s.Do("click ServerSave_Panel_Open");
             s.Do("wait 0.1");
             Assert.Equal("ko 3698", s.Label("ServerSave_Panel/Save_1/Date_Label"));
             Assert.True(DateTime.TryParse(s.Label("ServerSave_Panel/Save_2/Date_Label"), out _));
             Assert.True(DateTime.TryParse(s.Label("ServerSave_Panel/Save_3/Date_Label"), out _));
-            Index(1);
+            s.Do("set ServerSave_Panel/Save_1/LoadButton/Index 1");
             s.Do("click SeverLoad ServerSave_Panel/Save_1/LoadButton");
             s.Do("wait 0.1");
             Assert.Equal("ko 3698", s.Label("SystemMessageText"));
             Assert.Equal(0m, s.Data.TotalMoney);
-            Index(3);
+            s.Do("set ServerSave_Panel/Save_3/LoadButton/Index 3");
             s.Do("click SeverLoad ServerSave_Panel/Save_3/LoadButton");
             s.Do("wait 0.1");
             Assert.Equal("start", Engine.SceneName);

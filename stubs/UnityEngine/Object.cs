@@ -151,6 +151,9 @@ namespace UnityEngine
 
         public Transform FindChild(string name)
         {
+            // As in Unity, a name with '/' is a path down the hierarchy.
+            int slash = name.IndexOf('/');
+            if (slash >= 0) return FindChild(name.Substring(0, slash)).FindChild(name.Substring(slash + 1));
             return children.FirstOrDefault(c => c.name == name && !c.destroyed) ?? Engine.NewChild(name, this);
         }
         public Transform Find(string name) { return FindChild(name); }

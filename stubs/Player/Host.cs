@@ -13,6 +13,8 @@ public static class Host
     static readonly string[] Hidden = { "StartBtn", "Company_World", "BG_Company", "Global_World", "BG_Global",
         "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
         "TimeUp", "Alba_Icon", "Dialog_Block" };
+    /// <summary>Children a template holds hidden in the scene (the house entry's cooldown shows only while one runs).</summary>
+    static readonly string[] HiddenChildren = { "HouseListBox/Cooltime_Panel" };
 
     public static void Setup()
     {
@@ -33,6 +35,8 @@ public static class Host
             {
                 var obj = new GameObject(field.Name);
                 obj.SetActive(!field.Name.EndsWith("_Panel") && !Hidden.Contains(field.Name));
+                foreach (string child in HiddenChildren.Where(c => c.StartsWith(field.Name + "/")))
+                    obj.transform.FindChild(child.Substring(field.Name.Length + 1)).gameObject.SetActive(false);
                 value = field.FieldType == typeof(GameObject) ? obj : field.FieldType == typeof(Transform) ? obj.transform : (object)obj.AddComponent(field.FieldType);
             }
             else

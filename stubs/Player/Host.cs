@@ -13,8 +13,10 @@ public static class Host
     static readonly string[] Hidden = { "StartBtn", "Company_World", "BG_Company", "Global_World", "BG_Global",
         "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
         "TimeUp", "Alba_Icon", "Dialog_Block" };
-    /// <summary>Children the scene holds hidden at first: the story book shows its first page.</summary>
-    static readonly string[] HiddenChildren = { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4" };
+    /// <summary>Children the scene holds hidden at first: the story book shows its first page, and the house entry's
+    /// cooldown shows only while one runs.</summary>
+    static readonly string[] HiddenChildren = { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4",
+        "HouseListBox/Cooltime_Panel" };
 
     public static void Setup()
     {
@@ -35,6 +37,8 @@ public static class Host
             {
                 var obj = new GameObject(field.Name);
                 obj.SetActive(!field.Name.EndsWith("_Panel") && !Hidden.Contains(field.Name));
+                foreach (string child in HiddenChildren.Where(c => c.StartsWith(field.Name + "/")))
+                    obj.transform.FindChild(child.Substring(field.Name.Length + 1)).gameObject.SetActive(false);
                 value = field.FieldType == typeof(GameObject) ? obj : field.FieldType == typeof(Transform) ? obj.transform : (object)obj.AddComponent(field.FieldType);
             }
             else
@@ -43,11 +47,6 @@ public static class Host
                 ((UnityEngine.Object)value).name = field.Name;
             }
             field.SetValue(component, value);
-        }
-        foreach (string path in HiddenChildren)
-        {
-            var root = Find(path.Substring(0, path.IndexOf('/')));
-            if (root != null) root.transform.FindChild(path.Substring(path.IndexOf('/') + 1)).gameObject.SetActive(false);
         }
         return component;
     }

@@ -1,0 +1,196 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class PlaySceneTests
+{
+    static void Tap(Session s, string method, int times)
+    {
+        for (int i = 0; i < times; i++) s.Do("click " + method);
+    }
+
+    static void Resume(Session s, GameManager game)
+    {
+        for (int i = 0; i < 30 && s.Field<float>(game, "TimeScaleFactor") == 0; i++) s.Do("click Dialog_Btn");
+    }
+
+    [Fact]
+    public void FirstRunFillsTextsBuildsEntriesGivesSevenGemsAndSaves()
+    {
+        using (var s = new Session())
+        {
+            var game = s.Play();
+            Assert.Equal("ko 1", game.TextData[1]);
+            Assert.Equal("ko 90", s.Label("HouseListGrid/22/HouseName_Label"));
+            Assert.Equal("7 ko 8", s.Label("GemText"));
+            Assert.Equal("ko 4 0", s.Label("moneyText"));
+            Assert.Equal("1 ko 3", s.Label("yearText"));
+            Assert.Equal("1ko 1 1ko 2", s.Label("dayText"));
+            Assert.Equal(7, EncryptedPlayerPrefs.GetInt("gem"));
+            Assert.Equal(1, PlayerPrefs.GetInt("SaveChange"));
+        }
+        using (var s = new Session("ja-JP"))
+        {
+            Assert.Equal("ja 1", s.Play().TextData[1]);
+            Assert.Equal("7 ja 8", s.Label("GemText"));
+        }
+    }
+
+    [Fact]
+    public void AMonthPassesThenRentComesOnThePurchaseDayAndMonthEndPaysLoanAndSecretary()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            s.Do("wait 31");
+            Assert.Equal(2, s.Data.Month);
+            Assert.StartsWith("2ko 1 ", s.Label("dayText"));
+            Resume(s, game);
+            s.Data.TotalMoney = 100000000;
+            s.Data.Day = 10;
+            s.Do("click TabButton_1");
+            s.Do("click HousePurchase HouseListGrid/1");
+            s.Do("click HouseLoanPurchase_Confirm 1");
+            Assert.Equal(1, game.house[1].HouseDay[10]);
+            s.Data.Day = 9;
+            decimal money = s.Data.TotalMoney, overdue = game.house[1].Overdue;
+            s.Do("click dayUpdate");
+            Assert.Equal(game.house[1].RentPrice, s.Data.TotalMoney - money + game.house[1].Overdue - overdue);
+            decimal loan = game.house[1].HouseLoanMoney[0], instalment = s.Data.LoanMonthPay;
+            Assert.Equal(loan * 0.03m / 12 + game.house[1].Loan / 480, instalment);
+            game.npc_1.secretary = 1;
+            s.Data.gem = 299999;
+            s.Data.Day = 30;
+            money = s.Data.TotalMoney;
+            s.Do("click dayUpdate");
+            Assert.Equal(money - instalment - game.npc_1.monthPay, s.Data.TotalMoney);
+            Assert.Equal(loan - game.house[1].Loan / 480, game.house[1].HouseLoanMoney[0]);
+            Assert.Equal(3, s.Data.Month);
+            Assert.False(game.IdStop_Panel.activeSelf);
+        }
+    }
+
+    [Fact]
+    public void YearEndRaisesAgeAndWageAndDay13OfAQuarterSaves()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            s.Data.Month = 12;
+            s.Data.Day = 30;
+            s.Do("click dayUpdate");
+            Assert.Equal(2, s.Data.Age);
+            Assert.Equal(1, s.Data.Month);
+            Assert.Equal("2 ko 3", s.Label("yearText"));
+            Assert.Equal(2100000, s.Data.WorkMonthMoney);
+            s.Data.Month = 4;
+            s.Data.Day = 12;
+            s.Do("click dayUpdate");
+            Assert.Equal(13, EncryptedPlayerPrefs.GetInt("day"));
+            Assert.Equal(4, EncryptedPlayerPrefs.GetInt("month"));
+        }
+    }
+
+    [Fact]
+    public void WorkPaysUntilTheBarIsFull()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            Tap(s, "TouchWorkButtonClick", 100);
+            Assert.Equal(2000000m, s.Data.TotalMoney);
+            Assert.Equal("ko 4 200ko 63 ", s.Label("moneyText"));
+            s.Do("click TouchWorkButtonClick");
+            Assert.Equal(2000000m, s.Data.TotalMoney);
+            Assert.Equal("ko 3737", s.Label("SystemMessageText"));
+        }
+    }
+
+    [Fact]
+    public void QuitFromThePopupSavesAndTheNextRunContinues()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            s.Data.TotalMoney = 100000000;
+            s.Do("click TabButton_1");
+            s.Do("click HousePurchase HouseListGrid/2");
+            s.Do("click HousePurchase_Confirm 2");
+            int bought = s.Data.Day;
+            s.Do("wait 3");
+            s.Do("key Escape");
+            Assert.True(s.Active("ConfirmBtn2_Panel"));
+            s.Do("click ConfirmBTN2_ConfirmBtn");
+            Assert.True(Engine.QuitRequested);
+            decimal money = s.Data.TotalMoney;
+            int day = s.Data.Day;
+            s.Start();
+            game = s.Play();
+            Assert.Equal(money, s.Data.TotalMoney);
+            Assert.Equal(day + 1, s.Data.Day);
+            Assert.Equal(7, s.Data.gem);
+            Assert.Equal(1, game.house[2].Num);
+            Assert.Equal(1, game.house[2].HouseDay[bought]);
+        }
+    }
+
+    [Fact]
+    public void AValueEditedInThePrefsFileIsNotTrusted()
+    {
+        using (var s = new Session())
+        {
+            s.Play();
+            Engine.Quit();
+            string file = PlayerPrefs.FilePath;
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"gem\": 7,", "\"gem\": 999,"));
+            s.Start();
+            s.Play();
+            Assert.Equal(0, s.Data.gem);
+        }
+    }
+
+    [Fact]
+    public void BackKeyClosesTheTopPanelThenAsksToQuit()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            s.Do("click TabButton_1");
+            s.Do("click HousePurchase HouseListGrid/3");
+            s.Do("key Escape");
+            Assert.False(game.House_Panel.activeSelf);
+            Assert.True(game.Tab1_Panel.activeSelf);
+            s.Do("key Escape");
+            Assert.False(game.Tab1_Panel.activeSelf);
+            s.Do("key Escape");
+            Assert.True(s.Active("ConfirmBtn2_Panel"));
+            Assert.Equal("ko 964", s.Label("ConfirmBtn2_Title_Label"));
+            int day = s.Data.Day;
+            s.Do("wait 2");
+            Assert.Equal(day, s.Data.Day);
+            s.Do("click ConfirmBTN2_CancelBtn");
+            Assert.False(s.Active("ConfirmBtn2_Panel"));
+            s.Do("wait 2");
+            Assert.True(s.Data.Day > day);
+            Assert.False(Engine.QuitRequested);
+        }
+    }
+
+    [Fact]
+    public void ManyGemsAtMonthEndStopTheGameAndTheBackKey()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            s.Data.gem = 300000;
+            s.Data.Day = 30;
+            s.Do("click dayUpdate");
+            Assert.True(game.IdStop_Panel.activeSelf);
+            int day = s.Data.Day;
+            s.Do("key Escape");
+            s.Do("wait 3");
+            Assert.Equal(day, s.Data.Day);
+            Assert.False(s.Active("ConfirmBtn2_Panel"));
+        }
+    }
+}

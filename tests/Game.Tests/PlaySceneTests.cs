@@ -83,6 +83,10 @@ public class PlaySceneTests
             Assert.Equal(1, s.Data.Month);
             Assert.Equal("2 ko 3", s.Label("yearText"));
             Assert.Equal(2100000, s.Data.WorkMonthMoney);
+            typeof(GameManager).GetField("SpeedDay", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(game, 20);
+            s.Do("click speedup");
+            s.Do("wait 5");
+            Assert.InRange(s.Data.Day, 10, 12);
             s.Data.Month = 4;
             s.Data.Day = 12;
             s.Do("click dayUpdate");
@@ -131,6 +135,61 @@ public class PlaySceneTests
             Assert.Equal(7, s.Data.gem);
             Assert.Equal(1, game.house[2].Num);
             Assert.Equal(1, game.house[2].HouseDay[bought]);
+        }
+    }
+
+    [Fact]
+    public void ASavedRebirthPaysItsBonusOnceAndASavedResetGoesBackToStart()
+    {
+        using (var s = new Session())
+        {
+            s.Play();
+            s.Data.Resurrection = 1;
+            s.Data.ResetAssetGrade = 3;
+            s.Do("click SaveData");
+            Engine.Quit();
+            s.Start();
+            s.Play();
+            Assert.Equal(16, s.Data.gem);
+            Assert.Equal(600000000m, s.Data.TotalMoney);
+            Assert.Equal(0, s.Data.Resurrection);
+            s.Data.ResetOn = 1;
+            s.Do("click SaveData");
+            Engine.Quit();
+            s.Start();
+            s.Play();
+            Assert.Equal("start", Engine.SceneName);
+            Assert.Equal(0, EncryptedPlayerPrefs.GetInt("ResetOn"));
+        }
+    }
+
+    [Fact]
+    public void AnOlderPlainSaveIsLoadedOnceThenKeptEncrypted()
+    {
+        using (var s = new Session())
+        {
+            PlayerPrefs.SetInt("init", 1);
+            PlayerPrefs.SetString("totalMoney", "1234567");
+            PlayerPrefs.SetInt("Reputation", 5);
+            PlayerPrefs.SetString("Donation", "0");
+            PlayerPrefs.SetInt("gem", 4);
+            PlayerPrefs.SetInt("day", 9);
+            PlayerPrefs.SetInt("month", 3);
+            PlayerPrefs.SetInt("age", 2);
+            PlayerPrefs.SetInt("WorkMonthMoney", 2000000);
+            PlayerPrefs.SetInt("HouseNum_4", 2);
+            s.Play();
+            Assert.Equal(1234567m, s.Data.TotalMoney);
+            Assert.Equal(5ul, s.Data.Reputation);
+            Assert.Equal(4, s.Data.gem);
+            Assert.Equal(2, s.Game.house[4].Num);
+            Engine.Quit();
+            s.Start();
+            s.Play();
+            Assert.Equal(1234567m, s.Data.TotalMoney);
+            Assert.Equal(5ul, s.Data.Reputation);
+            Assert.Equal(3, s.Data.Month);
+            Assert.Equal(2, s.Game.house[4].Num);
         }
     }
 

@@ -83,7 +83,7 @@ public class PlaySceneTests
             Assert.Equal(1, s.Data.Month);
             Assert.Equal("2 ko 3", s.Label("yearText"));
             Assert.Equal(2100000, s.Data.WorkMonthMoney);
-            typeof(GameManager).GetField("SpeedDay", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(game, 20);
+            typeof(GameManager).GetField("SpeedDay", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(game, 20);
             s.Do("click speedup");
             s.Do("wait 5");
             Assert.InRange(s.Data.Day, 10, 12);

@@ -98,6 +98,30 @@ public class PlaySceneTests
     }
 
     [Fact]
+    public void HousePriceMovesStayWithinThreeStepsAndExtremesComeBack()
+    {
+        using (var s = new Session())
+        {
+            var game = s.Play();
+            s.Data.ReputationGrade = 20;
+            for (int n = 0; n < 300; n++)
+            {
+                s.Do("click HousePriceUpDown");
+                for (int i = 1; i <= 20; i++)
+                {
+                    Assert.InRange(game.house[i].HouseRate, -3, 3);
+                    Assert.Equal(game.house[i].StandardRentPrice * (1 + game.house[i].HouseRate * 0.1m), game.house[i].RentPrice);
+                }
+            }
+            for (int i = 1; i <= 22; i++) game.house[i].HouseRate = i % 2 == 0 ? 3 : -3;
+            for (int n = 0; n < 50; n++) s.Do("click HousePriceUpDownBal");
+            Assert.Contains(game.house, h => h != null && h.HouseRate == 1);
+            Assert.Contains(game.house, h => h != null && h.HouseRate == -1);
+            Assert.DoesNotContain(game.house, h => h != null && h.Id > 20 && h.HouseRate != 3 && h.HouseRate != -3);
+        }
+    }
+
+    [Fact]
     public void WorkPaysUntilTheBarIsFull()
     {
         using (var s = new Session())

@@ -98,6 +98,30 @@ public class PlaySceneTests
     }
 
     [Fact]
+    public void VacantUnitsPayNoRentAndUncollectedRentLapsesAfterAMonth()
+    {
+        using (var s = new Session())
+        {
+            var game = s.PlayPastIntro();
+            var house = game.house[2];
+            house.Num = 3;
+            house.HouseDay[10] = 3;
+            house.HouseEmpty = house.HouseEmptyCount = 1;
+            s.Data.Day = 9;
+            decimal money = s.Data.TotalMoney;
+            s.Do("click dayUpdate");
+            Assert.Equal(2 * house.RentPrice, s.Data.TotalMoney - money + house.Overdue);
+            house.Overdue = 500;
+            s.Data.Day = 28;
+            s.Do("click dayUpdate");
+            Assert.Equal(500, house.Overdue);
+            s.Data.Day = 28;
+            s.Do("click dayUpdate");
+            Assert.Equal(0, house.Overdue);
+        }
+    }
+
+    [Fact]
     public void HousePriceMovesStayWithinThreeStepsAndExtremesComeBack()
     {
         using (var s = new Session())

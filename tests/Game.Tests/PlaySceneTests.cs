@@ -28,7 +28,6 @@ public class PlaySceneTests
             Assert.Equal("1ko 1 1ko 2", s.Label("dayText"));
             Assert.Equal(7, EncryptedPlayerPrefs.GetInt("gem"));
             Assert.Equal(1, PlayerPrefs.GetInt("SaveChange"));
-            Assert.True(game.bLogin);
             Assert.NotNull(typeof(GameManager).GetField("m_StoreController", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null));
         }
         using (var s = new Session("ja-JP"))

@@ -76,8 +76,6 @@ public class PlaySceneTests
     {
         using (var s = new Session())
         {
-            // The year end asks the game's server (ban check, cloud save): keep that on this machine.
-            if (System.Environment.GetEnvironmentVariable("HTTP_PROXY") == null) System.Environment.SetEnvironmentVariable("HTTP_PROXY", "http://127.0.0.1:9");
             var game = s.PlayPastIntro();
             s.Data.Month = 12;
             s.Data.Day = 30;

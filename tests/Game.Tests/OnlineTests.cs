@@ -48,8 +48,9 @@ public class OnlineTests
     static Session Begin(string uid)
     {
         GameServer.Start();
+        var session = new Session();
         Environment.SetEnvironmentVariable("PLAYER_ID", uid);
-        return new Session();
+        return session;
     }
 
     [Fact]

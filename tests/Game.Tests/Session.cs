@@ -16,6 +16,7 @@ public class Session : IDisposable
     public Session(string language = "ko-KR")
     {
         Environment.SetEnvironmentVariable("PLAYER_DATA", DataDir);
+        Environment.SetEnvironmentVariable("PLAYER_ID", null);
         CultureInfo.CurrentUICulture = new CultureInfo(language);
         Engine.Log = line => Output.WriteLine(line);
         Host.Setup();

@@ -13,8 +13,16 @@ public static class Host
     static readonly string[] Hidden = { "StartBtn", "Company_World", "BG_Company", "Global_World", "BG_Global",
         "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
         "TimeUp", "Alba_Icon", "Dialog_Block" };
-    /// <summary>Children the scene holds hidden at first: the story book shows its first page.</summary>
-    static readonly string[] HiddenChildren = { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4" };
+    /// <summary>Children the scene holds hidden at first: the story book shows its first page; a merger's result, a
+    /// company's cooldown and notices, and a country's world marker with its bubbles show when the game says.</summary>
+    static readonly string[] HiddenChildren = new[] { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4",
+        "CompanyMA_Panel/Success_Panel", "CompanyMA_Panel/GreatSuccess_Panel", "CompanyMA_Panel/MA_Panel/Close_Btn",
+        "CompanyListBox/MA/MA_Btn/Cooltime", "CompanyListBox/Complete_Label" }
+        .Concat(Enumerable.Range(1, 24).SelectMany(i => new[] { "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_1",
+            "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_2", "CompanyMini/CompanyMini_" + i + "/CompanyMini_Weak" }))
+        .Concat(Enumerable.Range(1, 100).SelectMany(i => new[] { "Global_World/GlobalMini/GlobalMini_" + i,
+            "Global_World/GlobalMini/GlobalMini_" + i + "/GlobalMini_Gold", "Global_World/GlobalMini/GlobalMini_" + i + "/GlobalMini_Money" }))
+        .ToArray();
 
     public static void Setup()
     {
@@ -52,7 +60,7 @@ public static class Host
         return component;
     }
 
-    /// <summary>The object at PATH: a scene object's name, then child names; null when there is none.</summary>
+    /// <summary>The object at PATH: a scene object's name, then child names (or a number N: the Nth child); null when there is none.</summary>
     public static GameObject Find(string path)
     {
         string[] parts = path.Split('/');
@@ -61,9 +69,18 @@ public static class Host
         foreach (string part in parts.Skip(1))
         {
             if (obj == null) return null;
-            obj = obj.transform.Cast<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == part);
+            var children = obj.transform.Cast<Transform>().Select(t => t.gameObject).ToList();
+            int n;
+            // A list entry the game leaves unnamed (all "...(Clone)") is reached by its place: N is the Nth child.
+            obj = children.FirstOrDefault(g => g.name == part)
+                ?? (int.TryParse(part, out n) && n >= 1 && n <= children.Count ? children[n - 1] : null);
         }
         return obj;
+    }
+
+    static bool Under(Transform t, GameObject root)
+    {
+        return t != null && (t.gameObject == root || Under(t.parent, root));
     }
 
     static string PathOf(GameObject g)
@@ -100,7 +117,7 @@ public static class Host
     public static string Show(string path = null)
     {
         var root = path == null ? null : Find(path) ?? throw new ArgumentException("no object " + path);
-        var objects = root == null ? Engine.AllObjects() : Engine.AllObjects().Where(g => g == root || PathOf(g).StartsWith(PathOf(root) + "/"));
+        var objects = root == null ? Engine.AllObjects() : Engine.AllObjects().Where(g => Under(g.transform, root));
         return string.Concat(objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents()).OfType<UILabel>()
             .Where(l => l.text != "").Select(l => PathOf(l.gameObject) + ": " + l.text.Replace("\n", "\\n") + "\n"));
     }

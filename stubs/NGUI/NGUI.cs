@@ -38,7 +38,9 @@ public class UIButton : UIButtonColor
 
 public class UIProgressBar : MonoBehaviour
 {
-    public float value;
+    float mValue = 1f;
+    /// <summary>As NGUI's, the value starts full and is kept within 0..1.</summary>
+    public float value { get { return mValue; } set { mValue = value < 0 ? 0 : value > 1 ? 1 : value; } }
 }
 
 public class UISlider : UIProgressBar { }

@@ -31,14 +31,18 @@ public static class Host
         Engine.RegisterScene("play", () => HideMapIcons((GameManager)AddToScene("GameManager", typeof(GameManager))));
     }
 
-    /// <summary>The map views' icons the play scene holds hidden (22 house spots, 24 company spots) until the game shows them.</summary>
+    /// <summary>The map views' icons the play scene holds hidden (22 house, 24 company, 100 country spots) until the game shows them.</summary>
     static void HideMapIcons(GameManager game)
     {
         for (int i = 1; i <= 22; i++)
             foreach (string icon in new[] { "HouseMini_Event_" + i, "HouseMini_Overdue_" + i, "HouseMini_Npc" })
                 game.HouseMini.transform.FindChild("HouseMini_" + i).FindChild(icon).gameObject.SetActive(false);
         for (int i = 1; i <= 24; i++)
-            game.CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild("CompanyMini_Npc").gameObject.SetActive(false);
+            foreach (string icon in new[] { "CompanyMini_Npc", "CompanyMini_Weak", "CompanyMini_Profit_1", "CompanyMini_Profit_2" })
+                game.CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild(icon).gameObject.SetActive(false);
+        for (int i = 1; i <= 100; i++)
+            foreach (string icon in new[] { "GlobalMini_Gold", "GlobalMini_Money" })
+                game.Global_World.transform.FindChild("GlobalMini").FindChild("GlobalMini_" + i).FindChild(icon).gameObject.SetActive(false);
     }
 
     /// <summary>What a scene holds: one object with the behaviour, its inspector references set.</summary>

@@ -233,4 +233,31 @@ public class SecretaryStoryTests
             Assert.Equal(0, s.Data.Company);
         }
     }
+
+    [Fact]
+    public void HouseBubbleOpensTheSecretarysStorylineInItsMonthAndHidesOutsideIt()
+    {
+        using (var s = new Session())
+        {
+            var g = s.PlayPastIntro();
+            s.Data.eventStep = 8;
+            g.house[1].Num = 1;
+            s.Data.Month = 5;
+            s.Do("wait 1.2");
+            string bubble = "HouseMini/HouseMini_1/HouseMini_Npc";
+            Assert.Equal("npc_1_event_1", s.Label(bubble + "/HouseMini_Npc_Label"));
+            s.Data.Month = 6;
+            s.Do("wait 1.2");
+            Assert.False(Host.Find(bubble).activeSelf);
+            s.Data.Month = 5;
+            s.Do("wait 1.2");
+            s.Do("click NpcBubbleTouch " + bubble);
+            Assert.False(Host.Find(bubble).activeSelf);
+            Assert.Equal("ko 1084", s.Label("DialogEventMessage_Text"));
+            s.Do("click Event_Message x 0");
+            TapThrough(s);
+            Assert.False(s.Active("Dialog_Panel"));
+            Assert.Equal(2, g.npc_1.eventStep);
+        }
+    }
 }

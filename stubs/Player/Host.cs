@@ -14,13 +14,16 @@ public static class Host
         "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
         "TimeUp", "Alba_Icon", "Dialog_Block" };
     /// <summary>Children the scene holds hidden at first: the story book shows its first page; a house entry's cooldown,
-    /// a merger's result, a company's cooldown and notices, and a country's world marker with its bubbles show when the
-    /// game says.</summary>
+    /// a merger's result, a company's cooldown and notices, a country's world marker with its bubbles, and the city and
+    /// company views' event, overdue and storyline bubbles show when the game says.</summary>
     static readonly string[] HiddenChildren = new[] { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4",
         "HouseListBox/Cooltime_Panel", "CompanyMA_Panel/Success_Panel", "CompanyMA_Panel/GreatSuccess_Panel", "CompanyMA_Panel/MA_Panel/Close_Btn",
         "CompanyListBox/MA/MA_Btn/Cooltime", "CompanyListBox/Complete_Label" }
         .Concat(Enumerable.Range(1, 24).SelectMany(i => new[] { "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_1",
-            "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_2", "CompanyMini/CompanyMini_" + i + "/CompanyMini_Weak" }))
+            "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_2", "CompanyMini/CompanyMini_" + i + "/CompanyMini_Weak",
+            "CompanyMini/CompanyMini_" + i + "/CompanyMini_Npc" }))
+        .Concat(Enumerable.Range(1, 22).SelectMany(i => new[] { "HouseMini/HouseMini_" + i + "/HouseMini_Event_" + i,
+            "HouseMini/HouseMini_" + i + "/HouseMini_Overdue_" + i, "HouseMini/HouseMini_" + i + "/HouseMini_Npc" }))
         .Concat(Enumerable.Range(1, 100).SelectMany(i => new[] { "Global_World/GlobalMini/GlobalMini_" + i,
             "Global_World/GlobalMini/GlobalMini_" + i + "/GlobalMini_Gold", "Global_World/GlobalMini/GlobalMini_" + i + "/GlobalMini_Money" }))
         .ToArray();
@@ -28,21 +31,7 @@ public static class Host
     public static void Setup()
     {
         Engine.RegisterScene("start", () => AddToScene("GameStartManager", typeof(GameStartManager)));
-        Engine.RegisterScene("play", () => HideMapIcons((GameManager)AddToScene("GameManager", typeof(GameManager))));
-    }
-
-    /// <summary>The map views' icons the play scene holds hidden (22 house, 24 company, 100 country spots) until the game shows them.</summary>
-    static void HideMapIcons(GameManager game)
-    {
-        for (int i = 1; i <= 22; i++)
-            foreach (string icon in new[] { "HouseMini_Event_" + i, "HouseMini_Overdue_" + i, "HouseMini_Npc" })
-                game.HouseMini.transform.FindChild("HouseMini_" + i).FindChild(icon).gameObject.SetActive(false);
-        for (int i = 1; i <= 24; i++)
-            foreach (string icon in new[] { "CompanyMini_Npc", "CompanyMini_Weak", "CompanyMini_Profit_1", "CompanyMini_Profit_2" })
-                game.CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild(icon).gameObject.SetActive(false);
-        for (int i = 1; i <= 100; i++)
-            foreach (string icon in new[] { "GlobalMini_Gold", "GlobalMini_Money" })
-                game.Global_World.transform.FindChild("GlobalMini").FindChild("GlobalMini_" + i).FindChild(icon).gameObject.SetActive(false);
+        Engine.RegisterScene("play", () => AddToScene("GameManager", typeof(GameManager)));
     }
 
     /// <summary>What a scene holds: one object with the behaviour, its inspector references set.</summary>

@@ -129,10 +129,12 @@ public class SecretaryStoryTests
         for (int i = 0; i < 60 && s.Active("Dialog_Panel") && !s.Active("Dialog_ConfirmBtn2_Panel"); i++) s.Do("click Dialog_Btn");
     }
 
-    /// <summary>Grade 4 and one house paying RENT a month: the boss's storyline waits for more than 2,200,000 net.</summary>
+    /// <summary>Grade 4 and one house paying RENT a month: the boss's storyline waits for more than 2,200,000 net.
+    /// Day 9 comes next, a day with no price move or house event that would change the rent.</summary>
     static GameManager BossStoryCondition(Session s, decimal rent)
     {
         var g = s.PlayPastIntro();
+        s.Data.Day = 8;
         s.Data.ReputationGrade = 4;
         g.house[1].Num = 1;
         g.house[1].RentPrice = rent;
@@ -215,9 +217,6 @@ public class SecretaryStoryTests
         using (var s = new Session())
         {
             var g = s.PlayPastIntro();
-            var story = g.StoryMode_Panel.transform.FindChild("Page_1").FindChild("StoryBox_2").FindChild("Story_1").FindChild("Story_Button");
-            story.FindChild("EventNum_Label");
-            story.FindChild("EventName_Label");
             string button = "StoryMode_Panel/Page_1/StoryBox_2/Story_1/Story_Button";
             s.Do("set " + button + "/EventNum_Label 1");
             s.Do("set " + button + "/EventName_Label npc_99_event_1");

@@ -125,11 +125,6 @@ namespace UnityEngine
             invokes.Add(new Invocation { target = target, method = method, due = Time.time + time, repeat = repeat });
         }
 
-        internal static void CancelInvoke(MonoBehaviour target, string method)
-        {
-            invokes.RemoveAll(i => i.target == target && (method == null || i.method == method));
-        }
-
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             var c = new Coroutine { owner = owner, routine = routine };
@@ -154,9 +149,9 @@ namespace UnityEngine
             Time.time += Time.deltaTime;
             Frame++;
             foreach (var b in behaviours.ToList())
-                if (!b.destroyed && !b.started && b.enabled && b.gameObject.activeInHierarchy) { b.started = true; SendMessage(b, "Start"); }
+                if (!b.destroyed && !b.started && b.gameObject.activeInHierarchy) { b.started = true; SendMessage(b, "Start"); }
             foreach (var b in behaviours.ToList())
-                if (!b.destroyed && b.started && b.enabled && b.gameObject.activeInHierarchy) SendMessage(b, "Update");
+                if (!b.destroyed && b.started && b.gameObject.activeInHierarchy) SendMessage(b, "Update");
             foreach (var i in invokes.OrderBy(i => i.due).ToList())
             {
                 if (i.due > Time.time || !invokes.Contains(i)) continue;

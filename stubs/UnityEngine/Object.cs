@@ -23,7 +23,6 @@ namespace UnityEngine
         public static implicit operator bool(Object o) { return o != null; }
         public override bool Equals(object other) { return other is Object o ? this == o : other is null && this == null; }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
-        public override string ToString() { return name; }
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
@@ -50,7 +49,6 @@ namespace UnityEngine
         bool active = true;
         public Transform transform { get; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -82,7 +80,6 @@ namespace UnityEngine
             if (c is MonoBehaviour b) Engine.behaviours.Add(b);
             return c;
         }
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public static GameObject Find(string name)
         {
@@ -146,8 +143,6 @@ namespace UnityEngine
             get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
             set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
         }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
 
         public Transform FindChild(string name)
         {
@@ -156,14 +151,10 @@ namespace UnityEngine
             if (slash >= 0) return FindChild(name.Substring(0, slash)).FindChild(name.Substring(slash + 1));
             return children.FirstOrDefault(c => c.name == name && !c.destroyed) ?? Engine.NewChild(name, this);
         }
-        public Transform Find(string name) { return FindChild(name); }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
+    public class Behaviour : Component { }
 
     public class MonoBehaviour : Behaviour
     {
@@ -171,8 +162,6 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
     }
 

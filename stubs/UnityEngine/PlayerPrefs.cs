@@ -30,13 +30,10 @@ namespace UnityEngine
         public static void Reload() { values = null; }
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return Values.TryGetValue(key, out object v) && v is long l ? (int)l : defaultValue; }
+        public static int GetInt(string key) { return Values.TryGetValue(key, out object v) && v is long l ? (int)l : 0; }
         public static void SetInt(string key, int value) { Values[key] = (long)value; }
-        public static string GetString(string key) { return GetString(key, ""); }
-        public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
+        public static string GetString(string key) { return Values.TryGetValue(key, out object v) && v is string s ? s : ""; }
         public static void SetString(string key, string value) { Values[key] = value; }
-        public static void DeleteKey(string key) { Values.Remove(key); }
 
         public static void Save()
         {

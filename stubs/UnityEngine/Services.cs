@@ -49,7 +49,6 @@ namespace UnityEngine
             catch (Exception e) { Engine.Log("[www] " + e.Message); return ""; }
         }
 
-        public bool isDone { get { return request.IsCompleted; } }
         public string text { get { return request.Result; } }
         internal void Wait() { request.Wait(); }
     }

@@ -22,7 +22,6 @@ namespace UnityEngine
         public static string SceneName { get; private set; }
         public static bool QuitRequested { get; internal set; }
         public static Action<string> Log = Console.WriteLine;
-        public static int Frame { get; private set; }
 
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
 
@@ -31,7 +30,7 @@ namespace UnityEngine
         {
             foreach (var g in roots.ToList()) Destroy(g);
             roots.Clear(); behaviours.Clear(); invokes.Clear(); coroutines.Clear(); Errors.Clear();
-            pendingScene = null; SceneName = null; QuitRequested = false; Frame = 0;
+            pendingScene = null; SceneName = null; QuitRequested = false;
             Time.time = 0; Time.timeScale = 1; Application.targetFrameRate = -1;
             Input.Clear(); LocalUser.signedIn = false;
         }
@@ -147,7 +146,6 @@ namespace UnityEngine
             float dt = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 30);
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
-            Frame++;
             foreach (var b in behaviours.ToList())
                 if (!b.destroyed && !b.started && b.gameObject.activeInHierarchy) { b.started = true; SendMessage(b, "Start"); }
             foreach (var b in behaviours.ToList())

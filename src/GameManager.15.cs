@@ -30,7 +30,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
 		
 		// The result appears only after at least 2 seconds have passed and the slider has reached
 		// its target. Both conditions must hold.
-		if (MATime > 2.0f && CompanyMA_Panel.transform.FindChild("MA_Panel").FindChild("MA").FindChild("MA_Progress").GetComponent<UISlider>().value >= MATry * 0.01) {
+		if (MATime > 2.0f && CompanyMA_Panel.transform.FindChild("MA_Panel").FindChild("MA").FindChild("MA_Progress").GetComponent<UISlider>().value >= MATry * 0.01f) {
 			CompanyMA_Panel.transform.FindChild("MA_Panel").FindChild("MA").FindChild("MA_Progress").FindChild("MAPer_Label").GetComponent<UILabel>().text = MATry + "pt";
 			// MAResult sets which banner and sound play: 1–3 plain success, 4–6 and 10 great
 			// success with the extra rotation tween, 50 a red message with no banner.

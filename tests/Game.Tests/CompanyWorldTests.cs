@@ -85,6 +85,23 @@ public class CompanyWorldTests
     }
 
     [Fact]
+    public void AMergerWhoseSliderLandsOnItsTargetShowsItsResult()
+    {
+        using (var s = new Session())
+        {
+            s.PlayPastIntro();
+            s.Data.TotalMoney = 1e16m;
+            PlayMerger(s);
+            s.Do("click Company_MA_Progress_Close CompanyMA_Panel");
+            s.Do("click Company_MA_Btn " + Entry);
+            typeof(GameManager).GetField("MATry", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(s.Game, 11);
+            s.Do("wait 5");
+            Assert.Equal("11pt", s.Label("CompanyMA_Panel/MA_Panel/MA/MA_Progress/MAPer_Label"));
+            Assert.True(s.Active("CompanyMA_Panel/MA_Panel/Close_Btn"));
+        }
+    }
+
+    [Fact]
     public void InvestRaisesTheLevelForItsPriceAndRefusesWithoutMoney()
     {
         using (var s = new Session())

@@ -271,6 +271,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
             if(GemGetCoolTime >= 1)
             {
                 TimeScaleFactor = 1f;
+                GemGetCheck = false;
                 SystemMessage(TextData[3749]);
             }
             else

@@ -165,6 +165,25 @@ public class OnlineTests
     }
 
     [Fact]
+    public void ARefusedGemVideoLeavesTheNextPopupToItself()
+    {
+        using (var s = new Session())
+        {
+            s.PlayPastIntro();
+            s.Do("click GemGet_Btn");
+            s.Do("click ConfirmBTN2_ConfirmBtn");
+            s.Do("click GemGet_Btn");
+            s.Do("click ConfirmBTN2_ConfirmBtn");
+            Assert.Equal("ko 3749", s.Label("SystemMessageText"));
+            s.Do("set SystemMessageText -");
+            s.Do("click LeftCompanyButton");
+            s.Do("click ConfirmBTN2_ConfirmBtn");
+            Assert.Equal(1, s.Data.Company);
+            Assert.Equal("-", s.Label("SystemMessageText"));
+        }
+    }
+
+    [Fact]
     public void BoostsWithTooFewGemsGiveTheMessageAndSpendNothing()
     {
         using (var s = Begin(Guid.NewGuid().ToString("N")))

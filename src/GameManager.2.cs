@@ -174,6 +174,10 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
         {
             Social.localUser.Authenticate(this.LoginCallBackGPGS);
         }
+        else
+        {
+            bLogin = true;
+        }
 
     }
 

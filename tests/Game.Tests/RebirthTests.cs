@@ -37,6 +37,21 @@ public class RebirthTests
     }
 
     [Fact]
+    public void AfterARebirthTheSignedInPlayerStillSavesToTheCloud()
+    {
+        GameServer.Start();
+        using (var s = new Session())
+        {
+            s.PlayPastIntro();
+            s.Data.TotalMoney = 1000000000m;
+            Assert.True(Reborn(s, "GameReset").bLogin);
+            s.Do("click SeverSave_Btn");
+            s.Do("wait 0.1");
+            Assert.Equal("ko 3699", s.Label("SystemMessageText"));
+        }
+    }
+
+    [Fact]
     public void TopGradeRebirthAddsHousesAndMoneyPerGradeAndTheSecretaryVariantIsKept()
     {
         using (var s = new Session())

@@ -2,6 +2,7 @@
 // the scripts), fills each behaviour's unset inspector fields with objects named after them, and carries out the
 // Player's commands: wait, click, key, set, show, quit.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -12,11 +13,12 @@ public static class Host
 {
     static readonly string[] Hidden = { "StartBtn", "Company_World", "BG_Company", "Global_World", "BG_Global",
         "CountrySubTabList", "SecretaryUpConfirmObj", "SecretaryUpSuccessObj", "Auction_Btn", "LeftCompany_BTN",
-        "TimeUp", "Alba_Icon", "Dialog_Block" };
+        "TimeUp", "Alba_Icon", "Dialog_Block", "ManagerTalk_Obj", "SpeedUpBtn", "AdvertiseBtn" };
     /// <summary>Children the scene holds hidden at first: the story book shows its first page; a house entry's cooldown,
-    /// a merger's result, a company's cooldown and notices, a country's world marker with its bubbles, and the city and
-    /// company views' event, overdue and storyline bubbles show when the game says.</summary>
+    /// a merger's result, a company's cooldown and notices, a country's world marker with its bubbles, the city and
+    /// company views' event, overdue and storyline bubbles, the boosts' cooldowns and the credits show when the game says.</summary>
     static readonly string[] HiddenChildren = new[] { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4",
+        "Tab4_Panel/AddGrid/AddBox_1/Add_Cool", "Tab4_Panel/AddGrid/AddBox_2/Add_Cool", "Tab4_Panel/AddGrid/AddBox_3/Add_Cool", "Option_Panel/Credit_BG",
         "HouseListBox/Cooltime_Panel", "CompanyMA_Panel/Success_Panel", "CompanyMA_Panel/GreatSuccess_Panel", "CompanyMA_Panel/MA_Panel/Close_Btn",
         "CompanyListBox/MA/MA_Btn/Cooltime", "CompanyListBox/Complete_Label" }
         .Concat(Enumerable.Range(1, 24).SelectMany(i => new[] { "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_1",
@@ -27,6 +29,14 @@ public static class Host
         .Concat(Enumerable.Range(1, 100).SelectMany(i => new[] { "Global_World/GlobalMini/GlobalMini_" + i,
             "Global_World/GlobalMini/GlobalMini_" + i + "/GlobalMini_Gold", "Global_World/GlobalMini/GlobalMini_" + i + "/GlobalMini_Money" }))
         .ToArray();
+    /// <summary>One object under two names: these fields hold the boosts tab's boxes.</summary>
+    static readonly Dictionary<string, string> SameObject = new Dictionary<string, string> { { "AdListBox_1", "Tab4_Panel/AddGrid/AddBox_1" },
+        { "AdListBox_2", "Tab4_Panel/AddGrid/AddBox_2" }, { "AdListBox_3", "Tab4_Panel/AddGrid/AddBox_3" } };
+    /// <summary>Objects whose children the scene holds all of: the secretaries' arrange groups, with one icon for each
+    /// portrait in the first.</summary>
+    static readonly Dictionary<string, int[]> HeldChildren = new Dictionary<string, int[]> {
+        { "SecretaryArrange_Panel/Secretary_Icon_Group_1", new[] { 1, 3, 4, 5, 8, 9, 11, 12, 13, 23, 25, 27, 96, 28 } },
+        { "SecretaryArrange_Panel/Secretary_Icon_Group_2", new int[0] }, { "SecretaryArrange_Panel/Secretary_Icon_Group_3", new int[0] } };
 
     public static void Setup()
     {
@@ -38,17 +48,24 @@ public static class Host
     public static Component AddToScene(string name, Type behaviour)
     {
         var component = new GameObject(name).AddComponent(behaviour);
-        foreach (var field in behaviour.GetFields(BindingFlags.Instance | BindingFlags.Public))
+        foreach (var field in behaviour.GetFields(BindingFlags.Instance | BindingFlags.Public).OrderBy(f => SameObject.ContainsKey(f.Name)))
         {
             if (!typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType) || (UnityEngine.Object)field.GetValue(component) != null)
                 continue;
             object value;
             if (field.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(field.FieldType))
             {
-                var obj = new GameObject(field.Name);
+                string path;
+                var obj = SameObject.TryGetValue(field.Name, out path) ? SceneObject(path) : new GameObject(field.Name);
                 obj.SetActive(!field.Name.EndsWith("_Panel") && !Hidden.Contains(field.Name));
                 foreach (string child in HiddenChildren.Where(c => c.StartsWith(field.Name + "/")))
                     obj.transform.FindChild(child.Substring(field.Name.Length + 1)).gameObject.SetActive(false);
+                foreach (var held in HeldChildren.Where(h => h.Key.StartsWith(field.Name + "/")))
+                {
+                    var group = obj.transform.FindChild(held.Key.Substring(field.Name.Length + 1));
+                    foreach (int portrait in held.Value) group.FindChild("Secretary_" + portrait);
+                    group.allChildrenHeld = true;
+                }
                 value = field.FieldType == typeof(GameObject) ? obj : field.FieldType == typeof(Transform) ? obj.transform : (object)obj.AddComponent(field.FieldType);
             }
             else
@@ -79,12 +96,12 @@ public static class Host
         return obj;
     }
 
-    /// <summary>The label at PATH as the scene holds it: below a scene object, missing children are made.</summary>
-    static UILabel SceneLabel(string path)
+    /// <summary>The object at PATH as the scene holds it: below a scene object, missing children are made.</summary>
+    static GameObject SceneObject(string path)
     {
         int slash = path.IndexOf('/');
         var root = Find(slash < 0 ? path : path.Substring(0, slash)) ?? throw new ArgumentException("no object " + path);
-        return (slash < 0 ? root.transform : root.transform.FindChild(path.Substring(slash + 1))).GetComponent<UILabel>();
+        return (slash < 0 ? root.transform : root.transform.FindChild(path.Substring(slash + 1))).gameObject;
     }
 
     static bool Under(Transform t, GameObject root)
@@ -141,7 +158,7 @@ public static class Host
             case "wait": Engine.Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
             case "click": Click(words[1], words.Skip(2).ToArray()); break;
             case "key": Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), words[1])); Engine.Step(); break;
-            case "set": SceneLabel(words[1]).text = string.Join(" ", words.Skip(2)); break;
+            case "set": SceneObject(words[1]).GetComponent<UILabel>().text = string.Join(" ", words.Skip(2)); break;
             case "show": output.Write(Show(words.Length > 1 ? words[1] : null)); break;
             case "quit": Engine.Quit(); break;
             default: throw new ArgumentException("unknown command " + words[0]);

@@ -127,6 +127,9 @@ namespace UnityEngine
         Transform parentTransform;
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1, 1, 1);
+        /// <summary>Set by the host where the scene holds all of this object's children: FindChild then gives null for
+        /// any other, as Unity does everywhere.</summary>
+        public bool allChildrenHeld;
 
         public Transform parent
         {
@@ -149,7 +152,7 @@ namespace UnityEngine
             // As in Unity, a name with '/' is a path down the hierarchy.
             int slash = name.IndexOf('/');
             if (slash >= 0) return FindChild(name.Substring(0, slash)).FindChild(name.Substring(slash + 1));
-            return children.FirstOrDefault(c => c.name == name && !c.destroyed) ?? Engine.NewChild(name, this);
+            return children.FirstOrDefault(c => c.name == name && !c.destroyed) ?? (allChildrenHeld ? null : Engine.NewChild(name, this));
         }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
     }

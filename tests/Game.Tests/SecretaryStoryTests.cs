@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -54,6 +55,28 @@ public class SecretaryStoryTests
         s.Data.Manager = 3;
         s.Do("click TabButton_3");
         return g;
+    }
+
+    static int[] IconsShown(Session s)
+    {
+        return new[] { 1, 2, 3 }.Select(i => Host.Find("SecretaryArrange_Panel/Secretary_Icon_Group_" + i).transform
+            .Cast<Transform>().Count(t => t.gameObject.activeSelf)).ToArray();
+    }
+
+    [Fact]
+    public void ArrangePanelShowsEachHiredSecretaryOnceInTheGroupOfItsPost()
+    {
+        using (var s = new Session())
+        {
+            var g = HeadOnTheTab(s, 4);
+            s.Do("click SecretaryArrange_Open");
+            Assert.Equal(new[] { 2, 0, 0 }, IconsShown(s));
+            s.Do("click SecretaryArrangeSwitch_Btn SecretaryArrange_Panel/Secretary_Icon_Group_1/Secretary_3");
+            Assert.Equal(1, g.npc_3.WorkPosition);
+            s.Do("click SecretaryArrange_Open");
+            s.Do("click SecretaryArrange_Open");
+            Assert.Equal(new[] { 1, 1, 0 }, IconsShown(s));
+        }
     }
 
     [Fact]

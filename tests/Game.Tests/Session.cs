@@ -18,7 +18,7 @@ public class Session : IDisposable
         Environment.SetEnvironmentVariable("PLAYER_DATA", DataDir);
         Environment.SetEnvironmentVariable("PLAYER_ID", null);
         CultureInfo.CurrentUICulture = new CultureInfo(language);
-        Engine.Log = line => Output.WriteLine(line);
+        Engine.Log = line => { lock (Output) Output.WriteLine(line); }; // a request's error is logged from another thread
         Host.Setup();
         Start();
     }

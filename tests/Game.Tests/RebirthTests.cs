@@ -43,7 +43,6 @@ public class RebirthTests
         using (var s = new Session())
         {
             s.PlayPastIntro();
-            s.Data.TotalMoney = 1000000000m;
             Assert.True(Reborn(s, "GameReset").bLogin);
             s.Do("click SeverSave_Btn");
             s.Do("wait 0.1");

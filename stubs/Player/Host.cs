@@ -18,8 +18,8 @@ public static class Host
     /// a merger's result, a company's cooldown and notices, a country's world marker with its bubbles, the city and
     /// company views' event, overdue and storyline bubbles, the boosts' cooldowns and the credits show when the game says.</summary>
     static readonly string[] HiddenChildren = new[] { "StoryMode_Panel/Page_2", "StoryMode_Panel/Page_3", "StoryMode_Panel/Page_4",
-        "Tab4_Panel/AddGrid/AddBox_1/Add_Cool", "Tab4_Panel/AddGrid/AddBox_2/Add_Cool", "Tab4_Panel/AddGrid/AddBox_3/Add_Cool", "Option_Panel/Credit_BG",
-        "HouseListBox/Cooltime_Panel", "CompanyMA_Panel/Success_Panel", "CompanyMA_Panel/GreatSuccess_Panel", "CompanyMA_Panel/MA_Panel/Close_Btn",
+        "Tab4_Panel/AddGrid/AddBox_1/Add_Cool", "Tab4_Panel/AddGrid/AddBox_2/Add_Cool", "Tab4_Panel/AddGrid/AddBox_3/Add_Cool", "Tab4_Panel/AddGrid/GemBox/Add_Cool",
+        "Option_Panel/Credit_BG", "HouseListBox/Cooltime_Panel", "CompanyMA_Panel/Success_Panel", "CompanyMA_Panel/GreatSuccess_Panel", "CompanyMA_Panel/MA_Panel/Close_Btn",
         "CompanyListBox/MA/MA_Btn/Cooltime", "CompanyListBox/Complete_Label" }
         .Concat(Enumerable.Range(1, 24).SelectMany(i => new[] { "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_1",
             "CompanyMini/CompanyMini_" + i + "/CompanyMini_Profit_2", "CompanyMini/CompanyMini_" + i + "/CompanyMini_Weak",

@@ -194,7 +194,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
                 }
                 // The estate check runs even when no land was bought this tick; it shares the same
                 // LandAutoBuy allowance.
-                if (country[i].EstateCooltimeNow == country[i].EstateCooltime && country[i].EstateBuyNum < country[i].EstateMaxNum)
+                if (country[i].LandAutoBuy > 0 && country[i].EstateCooltimeNow == country[i].EstateCooltime && country[i].EstateBuyNum < country[i].EstateMaxNum)
                 {
                     EstateInvest(1, i);
                 }

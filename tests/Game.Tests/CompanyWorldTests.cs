@@ -244,6 +244,16 @@ public class CompanyWorldTests
             Assert.Equal(15, country.LandAutoBuy);
             s.Do("click LandAutoStopBtn");
             Assert.Equal(1, country.LandAutoBuyStop);
+            s.Do("click LandAutoStopBtn");
+            country.LandAutoBuy = 1;
+            City(s, 1).CityLandBuy = 50;
+            City(s, 1).CityLandPriceRate = -2;
+            country.LandCooltimeNow = country.LandCooltime;
+            country.EstateCooltimeNow = country.EstateCooltime;
+            s.Do("click LandAutoBuy");
+            Assert.Equal(51, City(s, 1).CityLandBuy);
+            Assert.Equal(0, country.LandAutoBuy);
+            Assert.Equal(1, country.EstateBuyNum);
             s.Do("click CountryInfo_Panel Country_Panel");
 
             s.Do("click WorldChange");

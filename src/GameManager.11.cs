@@ -378,6 +378,10 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
             var options = new ShowOptions { resultCallback = HandleShowResult };
             Advertisement.Show("rewardedVideo", options);
         }
+        else
+        {
+            GemGetCheck = false;
+        }
     }
 
     // Implement a function for handling the view result.
@@ -424,6 +428,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
 
                 break;
         }
+        GemGetCheck = false;
     }
 
     /* 비서 구조대 호출 */

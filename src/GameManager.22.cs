@@ -48,6 +48,9 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
 						if (Adv == 1 && AdvertiseHouseTime < 1) {
 							
 							house [i].HouseEmpty += house [i].HouseRepair;
+							if (house [i].HouseEmpty > house [i].Num) {
+								house [i].HouseEmpty = house [i].Num;
+							}
 
 
 							if (HouseMini.activeSelf) {

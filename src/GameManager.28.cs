@@ -215,7 +215,7 @@ public partial class GameManager : Nas.EventHandler ,IStoreListener
 					//_3v_ 2.0.7 TESP ADD ADMIN
 					SecretaryInfo_Panel.transform.FindChild("AlreadyHead_Button").gameObject.SetActive(true);
 					SecretaryInfo_Panel.transform.FindChild("Head_Button").gameObject.SetActive(false);
-				}else{
+				}else if(!(gamedata.Manager == 11 && npc.houseId == 6)){
 					SecretaryInfo_Panel.transform.FindChild("Head_Button").gameObject.SetActive(true);
 					if(gamedata.Manager == 12 && npc.imagePortrait == "charFace_12"){
 						SecretaryInfo_Panel.transform.FindChild("AlreadyHead_Button").gameObject.SetActive(true);

@@ -146,7 +146,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
                         // respectively.
                         decimal SumHousePrice = 0;
 
-                        for (int i = 1; i < HouseMax; i++)
+                        for (int i = 1; i <= HouseMax; i++)
                         {
                             SumHousePrice += house[i].Num * (house[i].Price);
                         }
@@ -157,7 +157,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
                     {
                         decimal SumHousePrice = 0;
 
-                        for (int i = 1; i < HouseMax; i++)
+                        for (int i = 1; i <= HouseMax; i++)
                         {
                             SumHousePrice += house[i].Num * (house[i].Price);
                         }
@@ -168,7 +168,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
                     {
                         decimal SumHousePrice = 0;
 
-                        for (int i = 1; i < HouseMax; i++)
+                        for (int i = 1; i <= HouseMax; i++)
                         {
                             SumHousePrice += house[i].Num * (house[i].Price);
                         }
@@ -179,7 +179,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
                     {
                         decimal SumHousePrice = 0;
 
-                        for (int i = 1; i < HouseMax; i++)
+                        for (int i = 1; i <= HouseMax; i++)
                         {
                             SumHousePrice += house[i].Num * (house[i].Price);
                         }

@@ -84,6 +84,12 @@ public class PlaySceneTests
             Assert.Equal(1, s.Data.Month);
             Assert.Equal("2 ko 3", s.Label("yearText"));
             Assert.Equal(2100000, s.Data.WorkMonthMoney);
+            s.Data.Age = 9;
+            game.house[22].Num = 1;
+            s.Data.Month = 12;
+            s.Data.Day = 30;
+            s.Do("click dayUpdate");
+            Assert.Equal(game.house[22].Price + s.Data.TotalMoney, s.Data.asset40);
             typeof(GameManager).GetField("SpeedDay", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(game, 20);
             s.Do("click speedup");
             s.Do("wait 5");

@@ -1517,7 +1517,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
 			//ボタンのprefabの名前を属性の数にして、アイテムナンバーを参照できるようにする。
 		}
 		ItemListObj[20].transform.FindChild ("ItemLock").gameObject.SetActive (false);
-		ItemListGrid.GetComponent<UIGrid>().Reposition();
+		ItemList2Grid.GetComponent<UIGrid>().Reposition();
 		ItemListBox_2.SetActive(false);
 
 
@@ -1536,7 +1536,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
 			//ボタンのprefabの名前を属性の数にして、アイテムナンバーを参照できるようにする。
 		}
 		ItemListObj[44].transform.FindChild ("ItemLock").gameObject.SetActive (false);
-		ItemListGrid.GetComponent<UIGrid>().Reposition();
+		ItemList3Grid.GetComponent<UIGrid>().Reposition();
 		ItemListBox_3.SetActive(false);
 
 		//4個目のアイテム生成
@@ -1555,7 +1555,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
 			//ボタンのprefabの名前を属性の数にして、アイテムナンバーを参照できるようにする。
 		}
 		ItemListObj[69].transform.FindChild ("ItemLock").gameObject.SetActive (false);
-		ItemListGrid.GetComponent<UIGrid>().Reposition();
+		ItemList4Grid.GetComponent<UIGrid>().Reposition();
 		ItemListBox_4.SetActive(false);
 
 

@@ -39,8 +39,9 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
             string tempRepS = gamedata.Reputation.ToString();
             PlayerPrefs.SetString("ReputationS", tempRepS);
         }
-        // This always reloads from the string key and replaces the in-memory value. If
-        // "ReputationS" was never written and holds an empty string, ToUInt64 throws.
+        // This always reloads from the string key and replaces the in-memory value. A
+        // "ReputationS" that was never written is first set to "0".
+        if (PlayerPrefs.GetString("ReputationS") == string.Empty) PlayerPrefs.SetString("ReputationS", "0");
         gamedata.Reputation = Convert.ToUInt64( PlayerPrefs.GetString("ReputationS"));
         gamedata.ReputationGrade = PlayerPrefs.GetInt("ReputationGrade");
 

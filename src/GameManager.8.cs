@@ -39,6 +39,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
 
 		// Reputation is always re-read from the string key, whether or not the migration above
 		// ran.
+		if(EncryptedPlayerPrefs.GetString("ReputationS") == string.Empty) EncryptedPlayerPrefs.SetString("ReputationS", "0");
 		gamedata.Reputation = Convert.ToUInt64(EncryptedPlayerPrefs.GetString("ReputationS"));
 		gamedata.ReputationGrade = EncryptedPlayerPrefs.GetInt("ReputationGrade");
 		gamedata.eventStep = EncryptedPlayerPrefs.GetInt("UserEventStep");

@@ -249,6 +249,28 @@ public class PlaySceneTests
     }
 
     [Fact]
+    public void AnOlderSaveWithoutTheReputationStringStillLoads()
+    {
+        using (var s = new Session())
+        {
+            PlayerPrefs.SetInt("init", 1);
+            PlayerPrefs.SetString("totalMoney", "1234567");
+            PlayerPrefs.SetString("Donation", "0");
+            PlayerPrefs.SetInt("month", 3);
+            s.Play();
+            Assert.Empty(Engine.Errors);
+            Assert.Equal(3, s.Data.Month);
+            Engine.Quit();
+            string file = PlayerPrefs.FilePath;
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"ReputationS", "\"ReputationOld"));
+            s.Start();
+            s.Play();
+            Assert.Empty(Engine.Errors);
+            Assert.Equal(3, s.Data.Month);
+        }
+    }
+
+    [Fact]
     public void AValueEditedInThePrefsFileIsNotTrusted()
     {
         using (var s = new Session())

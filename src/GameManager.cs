@@ -777,7 +777,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener
             byte[] tmp = Convert.FromBase64String(stringA);
             cs.Write(tmp, 0, tmp.Length);
             cs.FlushFinalBlock();
-            string returnStr = Encoding.Default.GetString(memstm.GetBuffer());
+            string returnStr = Encoding.Default.GetString(memstm.ToArray());
 
             byte[] binValue = Encoding.Default.GetBytes(returnStr);
 

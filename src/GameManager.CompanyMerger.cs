@@ -130,7 +130,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
 	/// <summary>
 	/// CompanyOpenNum ends up as the highest opened index. The next company opens only when every
 	/// company up to that index is fully taken over. For example, with 1–3 open and all at 100,
-	/// company 4 opens. The cap of 24 keeps the highest index at 25.
+	/// company 4 opens. The cap keeps the highest index at CompanyMax.
 	/// </summary>
 	void CompanyOpen () {
 		int CompanyNum = 0;
@@ -145,7 +145,7 @@ public partial class GameManager : Nas.EventHandler, IStoreListener {
 				CompanyNum++;
 			}
 		}
-		if (CompanyNum >= CompanyOpenNum && CompanyOpenNum < 24) {
+		if (CompanyNum >= CompanyOpenNum && CompanyOpenNum < CompanyMax) {
 			company [CompanyOpenNum + 1].CompanyOpen = 1;
 		}
 		if (gamedata.ReputationGrade >= 23) {
